@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Data;
 using System.Linq;
+using System.Xml.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
