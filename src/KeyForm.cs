@@ -49,6 +49,8 @@ namespace KeyTest
 
         // Show tray windows
         public const int HWND_NOTOPMOST = -2;
+        public const int SWP_NOSIZE = 0x0001;
+        public const int SWP_NOMOVE = 0x0002;
         public const int SWP_SHOWWINDOW = 0x0040;
 
         [DllImport("user32.dll")]
@@ -120,8 +122,8 @@ namespace KeyTest
             // Set window
             this.WindowState = FormWindowState.Normal;
             // Moves the taskbar out of the topmost band so the TopMost, maximized form can cover
-            // it.
-            SetWindowPos(tralywd, HWND_NOTOPMOST, 0, 0, 0, 0, SWP_SHOWWINDOW);
+            // it, keeping its position and size.
+            SetWindowPos(tralywd, HWND_NOTOPMOST, 0, 0, 0, 0, SWP_NOMOVE | SWP_NOSIZE | SWP_SHOWWINDOW);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.TopMost = true;
