@@ -393,7 +393,7 @@ namespace KeyTest
             {
                 System.Xml.Linq.XElement xeRoot = this.Select(sPath, "Root");
                 // The language name is used as an element name under Root, so an unknown language
-                // leaves every slot null.
+                // leaves every slot empty.
                 var xeSubs = xeRoot.Elements(sLanguageTmp).Elements("Control");
                 for (int i = 0; i < STRING_COUNT; i++)
                 {
@@ -416,6 +416,6 @@ namespace KeyTest
             }
         }
 
-        string[] m_sStringShow = new string[STRING_COUNT];
+        string[] m_sStringShow = Enumerable.Repeat("", STRING_COUNT).ToArray();
     }
 }

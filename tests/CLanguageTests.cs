@@ -17,7 +17,7 @@ namespace KeyTest.Tests
                 + "</English></Root>");
             CLanguage lan = new CLanguage();
             lan.InitLanguage(file, "English");
-            Assert.Null(lan.GetLabelNotice());
+            Assert.Equal("", lan.GetLabelNotice());
             Assert.Equal("second", lan.GetResultFail());
             Assert.Equal("one\ntwo", lan.GetResultCancel());
         }

@@ -149,6 +149,11 @@ namespace KeyTest.Tests
                 Assert.Equal("Cancel", Get<Button>(form, "button_Cancel").Text);
                 Assert.Equal("Press HOME-Key, Volume Up and Volume Down", Get<Label>(form, "label_Notice").Text);
             }
+            // A language that Language.xml lacks leaves the texts empty.
+            using (KeyForm form = Open("16777215", "French", "1", "1", "1", "60", "Key", "log.txt"))
+            {
+                Assert.Equal("", Get<Label>(form, "label_Notice").Text);
+            }
         }
     }
 }
