@@ -292,10 +292,12 @@ namespace KeyTest
                     Close();
                 }
             }
-            Process process = new Process();
-            process.StartInfo.FileName = @"Common\win.exe";
-            process.StartInfo.Arguments = "Key Test";
-            process.Start();
+            using (Process process = new Process())
+            {
+                process.StartInfo.FileName = @"Common\win.exe";
+                process.StartInfo.Arguments = "Key Test";
+                process.Start();
+            }
             // Focus returns to the text box so the next press is counted.
             this.textBox_Key.Focus();
         }
