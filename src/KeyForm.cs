@@ -41,7 +41,7 @@ namespace KeyTest
 
         // Get tray wnd handle
         [DllImport("user32.dll")]
-        static extern IntPtr FindWindowEx(int hwnd2, int hWnd2, string lpsz1, string lpsz2);
+        static extern IntPtr FindWindowEx(int hwndParent, int hwndChildAfter, string lpszClass, string lpszWindow);
 
         // Get tray windows status
         [DllImport("user32.dll")]
@@ -117,13 +117,13 @@ namespace KeyTest
 
         private void KeyForm_Load(object sender, EventArgs e)
         {
-            IntPtr tralywd = FindWindowEx(0, 0, "Shell_TrayWnd", "");
-            System.Console.WriteLine(tralywd.ToString());
+            IntPtr trayWnd = FindWindowEx(0, 0, "Shell_TrayWnd", "");
+            System.Console.WriteLine(trayWnd.ToString());
             // Set window
             this.WindowState = FormWindowState.Normal;
             // Moves the taskbar out of the topmost band so the TopMost, maximized form can cover
             // it, keeping its position and size.
-            SetWindowPos(tralywd, HWND_NOTOPMOST, 0, 0, 0, 0, SWP_NOMOVE | SWP_NOSIZE | SWP_SHOWWINDOW);
+            SetWindowPos(trayWnd, HWND_NOTOPMOST, 0, 0, 0, 0, SWP_NOMOVE | SWP_NOSIZE | SWP_SHOWWINDOW);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.TopMost = true;
