@@ -62,14 +62,13 @@ namespace KeyTest
                     }
                 }
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 // Any load or attribute error empties every slot.
                 for (int i = 0; i < STRING_COUNT; i++)
                 {
                     m_sStringShow[i] = "";
                 }
-                ex.ToString();
             }
         }
     }

@@ -93,8 +93,7 @@ namespace KeyTest
         /// </summary>
         string ChangeArgs(string str)
         {
-            string stmp = str.Replace("\"", "").Replace("[", "").Replace("]", "");
-            return stmp;
+            return str.Replace("\"", "").Replace("[", "").Replace("]", "");
         }
 
         /// <summary>
@@ -253,8 +252,7 @@ namespace KeyTest
         /// </summary>
         private void textBox_Key_KeyDown(object sender, KeyEventArgs e)
         {
-            string sCode = e.KeyCode.ToString().ToUpper();
-            Console.WriteLine(sCode);
+            Console.WriteLine(e.KeyCode.ToString().ToUpper());
             // Either Windows key counts as HOME, and each press also sends Ctrl+Esc.
             if (e.KeyCode == Keys.LWin || e.KeyCode == Keys.RWin)
             {
@@ -284,9 +282,7 @@ namespace KeyTest
             {
                 if (this.progressBar_VUP.Value == this.progressBar_VUP.Maximum && this.progressBar_VDOWN.Value == this.progressBar_VDOWN.Maximum)
                 {
-                    string sKeyLog = "Result";
-                    string sValueLog = "Test pass.";
-                    Common.WriteLogFile(m_sLogFile, m_sSection, sKeyLog, sValueLog);
+                    Common.WriteLogFile(m_sLogFile, m_sSection, "Result", "Test pass.");
                     this.timer_Timeout.Stop();
                     Environment.Exit(RET_PASS);
                     Close();
@@ -308,9 +304,7 @@ namespace KeyTest
         /// </summary>
         private void button_Fail_Click(object sender, EventArgs e)
         {
-            string sKeyLog = "Result";
-            string sValueLog = "Test fail.";
-            Common.WriteLogFile(m_sLogFile, m_sSection, sKeyLog, sValueLog);
+            Common.WriteLogFile(m_sLogFile, m_sSection, "Result", "Test fail.");
             this.timer_Timeout.Stop();
             Environment.Exit(RET_FAIL);
             Close();
@@ -318,9 +312,7 @@ namespace KeyTest
 
         private void button_Cancel_Click(object sender, EventArgs e)
         {
-            string sKeyLog = "Result";
-            string sValueLog = "Test cancel.";
-            Common.WriteLogFile(m_sLogFile, m_sSection, sKeyLog, sValueLog);
+            Common.WriteLogFile(m_sLogFile, m_sSection, "Result", "Test cancel.");
             this.timer_Timeout.Stop();
             Environment.Exit(RET_CANCEL);
             Close();
@@ -338,9 +330,7 @@ namespace KeyTest
             // Update repaints at once, because Environment.Exit ends the process without returning
             // to the message loop.
             this.Update();
-            string sKeyLog = "Result";
-            string sValueLog = "Test time out.";
-            Common.WriteLogFile(m_sLogFile, m_sSection, sKeyLog, sValueLog);
+            Common.WriteLogFile(m_sLogFile, m_sSection, "Result", "Test time out.");
             this.timer_Timeout.Stop();
             Environment.Exit(RET_FAIL);
             Close();

@@ -16,11 +16,9 @@ namespace KeyTest
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            AppDomain currentDomain;
-            currentDomain = AppDomain.CurrentDomain;
             // This is registered before any form is built, so assemblies KeyForm references can be
             // found even when they are not beside the executable.
-            currentDomain.AssemblyResolve += new ResolveEventHandler(MyResolveEventHandler);
+            AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(MyResolveEventHandler);
 
             try
             {
