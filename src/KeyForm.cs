@@ -368,9 +368,9 @@ namespace KeyTest
         {
             return m_sStringShow[3];
         }
-        private System.Xml.Linq.XElement Select(string xmlPath, string elementName)
+        private XElement Select(string xmlPath, string elementName)
         {
-            System.Xml.Linq.XDocument doc = System.Xml.Linq.XDocument.Load(xmlPath);
+            XDocument doc = XDocument.Load(xmlPath);
             return doc.Element(elementName);
         }
 
@@ -383,7 +383,7 @@ namespace KeyTest
             }
             try
             {
-                System.Xml.Linq.XElement xeRoot = this.Select(sPath, "Root");
+                XElement xeRoot = this.Select(sPath, "Root");
                 // The language name is used as an element name under Root, so an unknown language
                 // leaves every slot empty.
                 var xeSubs = xeRoot.Elements(sLanguageTmp).Elements("Control");
